@@ -81,30 +81,30 @@ namespace UnityEngine
 
 	public class MonoBehaviour : Component
 	{
-		static List<Coroutine> s_Running = new List<Coroutine>();
+		static List<Coroutine> m_Running = new List<Coroutine>();
 
 		public Coroutine StartCoroutine(IEnumerator aRoutine)
 		{
 			var coroutine = new Coroutine { m_Owner = this, m_Routine = aRoutine };
-			s_Running.Add(coroutine);
+			m_Running.Add(coroutine);
 			return coroutine;
 		}
 
 		public void StopAllCoroutines()
 		{
-			s_Running.RemoveAll(c => c.m_Owner == this);
+			m_Running.RemoveAll(c => c.m_Owner == this);
 		}
 
 		public static void Tick()
 		{
-			foreach(Coroutine coroutine in s_Running.ToArray())
+			foreach(Coroutine coroutine in m_Running.ToArray())
 			{
-				if(coroutine.m_Wait is Coroutine wait && s_Running.Contains(wait))
+				if(coroutine.m_Wait is Coroutine wait && m_Running.Contains(wait))
 					continue;
 				if(coroutine.m_Routine.MoveNext())
 					coroutine.m_Wait = coroutine.m_Routine.Current;
 				else
-					s_Running.Remove(coroutine);
+					m_Running.Remove(coroutine);
 			}
 		}
 	}
