@@ -5,7 +5,7 @@ using System.Collections.Generic;
 
 namespace BelmeZa
 {
-	public class ManagerLauncher : MonoSingleton<BelmeZa.ManagerLauncher>
+	public class ManagerLauncher : MonoSingleton<ManagerLauncher>
 	{
 		#region Events
 		public static event Action OnManagersLaunched;
